@@ -922,7 +922,7 @@ namespace TestDataMaker
 					}
 
 					// 画像ファイルとして保存
-					newImage.Save(txtTargetFolder.Text + @"\" + fileName, fFormat);
+					newImage.Save(Path.Combine(txtTargetFolder.Text, fileName), fFormat);
 				}
 			}
 			catch (Exception ex) {
