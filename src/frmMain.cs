@@ -450,7 +450,7 @@ namespace TestDataMaker
 				numRows.Value = conf.CsvRows;
 				numCols.Value = conf.CsvCols;
 				rdoComma.Checked = conf.IsComma;
-				rdoTab.Checked = !conf.IsComma;
+				rdoTab.Checked = (conf.IsComma == false);
 				// The loaded grid may differ in size from the spinners. btnCsvEdit_Click asks
 				// about this the next time the editor opens.
 				CsvDefinition.Cell = conf.CsvCells;
