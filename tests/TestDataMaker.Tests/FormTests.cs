@@ -30,9 +30,13 @@ namespace TestDataMaker.Tests
 			Directory.Delete(dir, true);
 		}
 
-		private T Control<T>(string name) { return (T)typeof(frmMain).GetField(name, ANY).GetValue(frm); }
+		private static T Field<T>(object form, string name) { return (T)form.GetType().GetField(name, ANY).GetValue(form); }
 
-		private object Call(string name, params object[] args) { return typeof(frmMain).GetMethod(name, ANY).Invoke(frm, args); }
+		private static object Invoke(object form, string name, params object[] args) { return form.GetType().GetMethod(name, ANY).Invoke(form, args); }
+
+		private T Control<T>(string name) { return Field<T>(frm, name); }
+
+		private object Call(string name, params object[] args) { return Invoke(frm, name, args); }
 
 		/// <summary>入力チェックの結果（エラーなしならnull）</summary>
 		private Tuple<Control, string> Validate()
@@ -287,12 +291,12 @@ namespace TestDataMaker.Tests
 			CsvDefinition.Cell = new string[2, 3];
 			CsvDefinition.Cell[0, 0] = "kept";
 			using (frmCsvEdit edit = new frmCsvEdit()) {
-				typeof(frmCsvEdit).GetMethod("frmCsvEdit_Load", ANY).Invoke(edit, new object[] { edit, EventArgs.Empty });
-				DataGridView grid = (DataGridView)typeof(frmCsvEdit).GetField("dgvCells", ANY).GetValue(edit);
+				Invoke(edit, "frmCsvEdit_Load", edit, EventArgs.Empty);
+				DataGridView grid = Field<DataGridView>(edit, "dgvCells");
 				Assert.Equal(2, grid.RowCount);
 				Assert.Equal(3, grid.ColumnCount);
 				grid[2, 1].Value = "%SELECT(x,y)%";
-				typeof(frmCsvEdit).GetMethod("btnOK_Click", ANY).Invoke(edit, new object[] { edit, EventArgs.Empty });
+				Invoke(edit, "btnOK_Click", edit, EventArgs.Empty);
 			}
 			Assert.Equal(new string[,] { { "kept", "", "" }, { "", "", "%SELECT(x,y)%" } }, CsvDefinition.Cell);
 		}
@@ -315,8 +319,8 @@ namespace TestDataMaker.Tests
 
 			using (frmMain other = new frmMain()) {
 				CsvDefinition.Cell = null;
-				typeof(frmMain).GetMethod("LoadConfig", ANY).Invoke(other, new object[] { Out("s.config") });
-				Func<string, Control> c = name => (Control)typeof(frmMain).GetField(name, ANY).GetValue(other);
+				Invoke(other, "LoadConfig", Out("s.config"));
+				Func<string, Control> c = name => Field<Control>(other, name);
 				Assert.Equal(dir, c("txtTargetFolder").Text);
 				Assert.Equal("d_%%.txt", c("txtFileName").Text);
 				Assert.Equal(7, ((NumericUpDown)c("numFileCount")).Value);
@@ -349,13 +353,13 @@ namespace TestDataMaker.Tests
 		{
 			try {
 				using (frmOption opt = new frmOption()) {
-					typeof(frmOption).GetMethod("frmOption_Load", ANY).Invoke(opt, new object[] { opt, EventArgs.Empty });
-					Func<string, object> c = name => typeof(frmOption).GetField(name, ANY).GetValue(opt);
+					Invoke(opt, "frmOption_Load", opt, EventArgs.Empty);
+					Func<string, object> c = name => Field<object>(opt, name);
 					Assert.Equal(0, ((ComboBox)c("cboCulture")).SelectedIndex);
 					((ComboBox)c("cboCulture")).SelectedIndex = 1;
 					((ComboBox)c("cboTextEncode")).SelectedIndex = 2;
 					((NumericUpDown)c("numSeqOrigin")).Value = 0;
-					typeof(frmOption).GetMethod("btnOK_Click", ANY).Invoke(opt, new object[] { opt, EventArgs.Empty });
+					Invoke(opt, "btnOK_Click", opt, EventArgs.Empty);
 				}
 				Assert.Equal("en-US", Properties.Settings.Default.Culture);
 				Assert.Equal(2, Properties.Settings.Default.TextEncode);
