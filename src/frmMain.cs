@@ -427,11 +427,11 @@ namespace TestDataMaker
 				// The binder has to be in place before Deserialize so that every type in the
 				// stream goes through it.
 				deserializer.Binder = new ConfigBinder();
-				FileStream fs = new FileStream(FileName, System.IO.FileMode.Open);
+				Settings conf;
 				// A root object that is not Settings fails this cast and ends up in the catch
-				// below.
-				var conf = (Settings)deserializer.Deserialize(fs);
-				fs.Close();
+				// below. The stream is closed on that path too.
+				using (FileStream fs = new FileStream(FileName, System.IO.FileMode.Open))
+					conf = (Settings)deserializer.Deserialize(fs);
 
 				// 設定ファイルの読み込み
 				txtTargetFolder.Text = conf.TargetFolder;
@@ -526,10 +526,12 @@ namespace TestDataMaker
 					break;
 				// 画像ファイル
 				case (int)FILE_TYPES.Image:
-					// An image needs a format but no size unit. The pixel spinners are never below
-					// 1.
+					// An image needs a format and a method but no size unit. The pixel spinners are
+					// never below 1.
 					if (cboImageFormat.SelectedIndex < 0)
 						return new ValidationError(cboImageFormat, Resource.ImageFormatNotSelectedMessage);
+					if (cboMethod.SelectedIndex == (int)METHOD_TYPES.None)
+						return new ValidationError(cboMethod, Resource.MethodNotSelectedMessage);
 					// 繰り返しの場合は元画像をチェックする
 					if (cboMethod.SelectedIndex == 1) {
 						// The source image is checked only when Repeat (index 1) is selected.
@@ -817,7 +819,7 @@ namespace TestDataMaker
 
 				// A new Bitmap starts fully transparent. The margins left by Fit keep those
 				// pixels.
-				Bitmap newImage = new Bitmap(fSize.Width, fSize.Height);
+				using (Bitmap newImage = new Bitmap(fSize.Width, fSize.Height))
 				using (Graphics g = Graphics.FromImage(newImage)) {
 					// 方法①ランダム
 					if (cboMethod.SelectedIndex == (int)METHOD_TYPES.Random) {
@@ -855,8 +857,7 @@ namespace TestDataMaker
 						}
 					}
 					// 方法②繰り返し
-					else {
-						Bitmap srcImage = new Bitmap(txtImageSrc.Text);
+					else using (Bitmap srcImage = new Bitmap(txtImageSrc.Text)) {
 						g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
 						// 方法：並べる
 						if (rdoTile.Checked) {
