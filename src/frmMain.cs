@@ -533,8 +533,8 @@ namespace TestDataMaker
 					if (cboMethod.SelectedIndex == (int)METHOD_TYPES.None)
 						return new ValidationError(cboMethod, Resource.MethodNotSelectedMessage);
 					// 繰り返しの場合は元画像をチェックする
-					if (cboMethod.SelectedIndex == 1) {
-						// The source image is checked only when Repeat (index 1) is selected.
+					if (cboMethod.SelectedIndex == (int)METHOD_TYPES.Repeat) {
+						// The source image is checked only when Repeat is selected.
 						if (string.IsNullOrEmpty(txtImageSrc.Text))
 							return new ValidationError(txtImageSrc, Resource.ImageSourceEmptyMessage);
 						if (File.Exists(txtImageSrc.Text) == false)
