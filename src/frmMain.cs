@@ -784,10 +784,8 @@ namespace TestDataMaker
 					int repeatLength = binRepeatBinary.Data.Length;	// 繰り返しデータ1回分のバイト数
 					// With fSize=10 and a 3-byte pattern, copies go to offsets 0, 3 and 6, and the
 					// one remaining byte goes to offset 9.
-					long x = 0;
 					for (long i = 0; i < fSize / repeatLength; i++) {
-						x = i * repeatLength;
-						Array.Copy(binRepeatBinary.Data, 0, data, x, repeatLength);
+						Array.Copy(binRepeatBinary.Data, 0, data, i * repeatLength, repeatLength);
 						prgExec.Value = (int)((fSizeSeq + i * repeatLength) * 10000 / fSizeAll);
 						prgExec.Refresh();
 					}
