@@ -668,7 +668,7 @@ namespace TestDataMaker
 			matches.CopyTo(matchArray, 0);
 			// Longest first, because Replace of a shorter run would also hit longer runs. With
 			// "%%_%%%%" and i=5 the result is "05_0005", not "05_0505".
-			foreach (Match m in matchArray.OrderByDescending(s => s.Value.Length).ToArray()) {
+			foreach (Match m in matchArray.OrderByDescending(s => s.Value.Length)) {
 				newName = newName.Replace(m.Value, i.ToString(new string('0', m.Value.Length)));
 			}
 			return newName;
