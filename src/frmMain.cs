@@ -901,8 +901,8 @@ namespace TestDataMaker
 						else if (rdoFit.Checked) {
 							// Example: a 400x100 source (4.0) into 320x180 (1.78) is fitted to the
 							// width, giving 320x80 at y=(180-80)/2=50.
-							double rateSrc = (double)srcImage.Width / (double)srcImage.Height;
-							double rateDst = (double)fSize.Width / (double)fSize.Height;
+							double rateSrc = (double)srcImage.Width / srcImage.Height;
+							double rateDst = (double)fSize.Width / fSize.Height;
 							// 指定サイズよりも横長なら横を合わせて縦は小さく
 							if (rateSrc > rateDst) {
 								Size resize = new Size(fSize.Width, (srcImage.Height * fSize.Width / srcImage.Width));
